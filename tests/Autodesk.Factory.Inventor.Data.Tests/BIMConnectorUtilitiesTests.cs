@@ -63,7 +63,7 @@ namespace Autodesk.Factory.Inventor.Data.Tests
         [Theory]
         [InlineData(BIMConnectorShapeEnum.kBIMConnectorShapeHexagonal, "200 mm", "", "")]
         [InlineData(BIMConnectorShapeEnum.kBIMConnectorShapeOctagonal, "", "300 mm", "400 mm")]
-        [InlineData(BIMConnectorShapeEnum.kBIMConnectorShapeRound, "", "", "")]
+        [InlineData(BIMConnectorShapeEnum.kBIMConnectorShapeRound, "200 mm", "", "")]
         public void CreateConnector_ReadsDuctSizesByShape(BIMConnectorShapeEnum shape, string diameter, string height, string width)
         {
             BIMDuctConnectorDefinition definition = new BIMDuctConnectorDefinition

@@ -332,7 +332,8 @@ namespace Autodesk.Factory.Core.Utilities
 
             try
             {
-                if (definition.ConnectorShape == BIMConnectorShapeEnum.kBIMConnectorShapeHexagonal)
+                if (definition.ConnectorShape == BIMConnectorShapeEnum.kBIMConnectorShapeRound
+                    || definition.ConnectorShape == BIMConnectorShapeEnum.kBIMConnectorShapeHexagonal)
                 {
                     connector.Diameter = GetExpressionFromParameter(definition.Diameter);
                 }
