@@ -3,7 +3,7 @@ using System;
 using System.Collections;
 using System.Runtime.InteropServices;
 using Inventor;
-using AWindsPoint = System.Windows.Media.Media3D.Point3D;
+using Point3D = System.Windows.Media.Media3D.Point3D;
 using BIMConnectorShapeEnum = Inventor.BIMConnectorShapeEnum;
 using BIMCableTrayConnectionTypeEnum = Inventor.BIMCableTrayConnectionTypeEnum;
 using BIMConduitConnectionTypeEnum = Inventor.BIMConduitConnectionTypeEnum;
@@ -167,7 +167,7 @@ namespace Autodesk.Factory.Core.Utilities
         internal static void SetConnectorPosition(Autodesk.Factory.Core.BIM.BIMConnector connector,
             Point position)
         {
-            connector.ConnectorPosition = new AWindsPoint(position.X, position.Y, position.Z);
+            connector.ConnectorPosition = new Point3D(position.X, position.Y, position.Z);
         }
 
         internal static string GetExpressionFromParameter(object obj)
