@@ -38,8 +38,7 @@ namespace Autodesk.Factory.Core.Utilities
                 return null;
             }
 
-            BIMConnectorDefinitionTypeEnum defType = connector.DefinitionType;
-            switch (defType)
+            switch (connector.DefinitionType)
             {
                 case BIMConnectorDefinitionTypeEnum.kBIMCableTrayConnectorDefType:
                     return CreateCableTrayConnector(connector);
